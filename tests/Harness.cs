@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GigerRecorder;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Shows the main window in a temporary working directory, closes the message boxes it shows
+/// (keeping their text), and reaches its private members by name.
+/// </summary>
+sealed class Harness : IDisposable
+{
+	static readonly string Output = AppDomain.CurrentDomain.BaseDirectory;
+	readonly string previousDirectory = Environment.CurrentDirectory;
+	readonly Timer messageBoxCloser = new Timer { Interval = 100 };
+	public readonly string Directory = Path.Combine(Path.GetTempPath(), "gr-" + Guid.NewGuid().ToString("N"));
+	public readonly List<string> Messages = new List<string>();
+	public gigerrecordermainWindow Form;
+
+	/// <summary>The default settings file with each "Key=Value" given put in place of its line.</summary>
+	public static string Ini(params string[] settings)
+	{
+		var lines = File.ReadAllLines(Path.Combine(Output, "default.ini")).ToList();
+		foreach (string setting in settings)
+		{
+			string key = setting.Substring(0, setting.IndexOf('=') + 1);
+			lines[lines.FindIndex(line => line.StartsWith(key))] = setting;
+		}
+		return string.Join("\n", lines) + "\n";
+	}
+
+	/// <param name="ini">Contents of GeigerRecorder.ini; null leaves the file out.</param>
+	public Harness(string ini)
+	{
+		System.IO.Directory.CreateDirectory(Directory);
+		foreach (string sound in new[] { "warn.wav", "info.wav" })
+			File.Copy(Path.Combine(Output, sound), Path.Combine(Directory, sound));
+		if (ini != null)
+			File.WriteAllText(Path.Combine(Directory, "GeigerRecorder.ini"), ini);
+		Environment.CurrentDirectory = Directory;
+		messageBoxCloser.Tick += delegate
+		{
+			foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open.GetType().Name == "MessageBoxForm").ToList())
+			{
+				Messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+				open.Close();
+			}
+		};
+		messageBoxCloser.Start();
+		Show();
+	}
+
+	public void Show()
+	{
+		Form = new gigerrecordermainWindow();
+		Form.Show();
+		Pump();
+	}
+
+	public void Pump()
+	{
+		Application.DoEvents();
+	}
+
+	public T Get<T>(string field)
+	{
+		return (T)typeof(gigerrecordermainWindow).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+	}
+
+	public string Text(string field)
+	{
+		object control = Get<object>(field);
+		return control is Control ? ((Control)control).Text : ((ToolStripItem)control).Text;
+	}
+
+	/// <summary>Raises an event of a part of the window through its own On... method, as the part itself does.</summary>
+	public static void Raise(object part, string onMethod, object args = null)
+	{
+		MethodInfo method = part.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+			.First(m => m.Name == onMethod && (args == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(args)));
+		method.Invoke(part, new[] { args ?? EventArgs.Empty });
+	}
+
+	public void Raise(string field, string onMethod, object args = null)
+	{
+		Raise(Get<object>(field), onMethod, args);
+	}
+
+	public void Close()
+	{
+		Form.Close();
+		Pump();
+	}
+
+	public void Dispose()
+	{
+		if (!Form.IsDisposed)
+			Close();
+		messageBoxCloser.Dispose();
+		Environment.CurrentDirectory = previousDirectory;
+		System.IO.Directory.Delete(Directory, true);
+	}
+}
