@@ -66,14 +66,13 @@ namespace GigerRecorder
 			}
 			length = s.Length;
 			sdata = s;
-			// If there is no "$GP" or no CRLF, IndexOf returns -1 and Substring throws, so the
-			// batch becomes empty. Anything after the last CRLF is a partial sentence and is
-			// dropped.
+			// If there is no "$GP", IndexOf returns -1 and Substring throws, so the batch becomes
+			// empty. Anything after the last CRLF is a partial sentence and is dropped.
 			try {
 				//最初の$GPから取り出す
 				sdata = sdata.Substring(sdata.IndexOf("$GP",0));
 				//最後の改行までを取り出す
-				sdata = sdata.Substring(0,sdata.LastIndexOf("\r\n"));
+				sdata = sdata.Substring(0,sdata.LastIndexOf("\r\n")+2);
 			} catch {
 				// 取り出しできない場合は要素なしにする。
 				sdata = "";
