@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GigerRecorder;
 using Xunit;
@@ -16,8 +19,10 @@ using Xunit;
 sealed class Harness : IDisposable
 {
 	static readonly string Output = AppDomain.CurrentDomain.BaseDirectory;
+	public static readonly object Chars = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
+	readonly List<Process> socats = new List<Process>();
 	readonly string previousDirectory = Environment.CurrentDirectory;
-	readonly Timer messageBoxCloser = new Timer { Interval = 100 };
+	readonly System.Windows.Forms.Timer messageBoxCloser = new System.Windows.Forms.Timer { Interval = 100 };
 	public readonly string Directory = Path.Combine(Path.GetTempPath(), "gr-" + Guid.NewGuid().ToString("N"));
 	public readonly List<string> Messages = new List<string>();
 	public gigerrecordermainWindow Form;
@@ -91,6 +96,36 @@ sealed class Harness : IDisposable
 		Raise(Get<object>(field), onMethod, args);
 	}
 
+	/// <summary>
+	/// A pseudo-terminal pair made by socat: the window's end is the file name in the working directory,
+	/// the device's end is returned, opened.
+	/// </summary>
+	public SerialPort Device(string name)
+	{
+		string end = Path.Combine(Directory, name);
+		socats.Add(Process.Start("socat", "pty,link=" + end + ",raw,echo=0 pty,link=" + end + "-device,raw,echo=0"));
+		while (!File.Exists(end) || !File.Exists(end + "-device"))
+			Thread.Sleep(20);
+		var device = new SerialPort(end + "-device") { ReadTimeout = 3000 };
+		device.Open();
+		return device;
+	}
+
+	/// <summary>Writes to a device, then raises DataReceived on the window's port once the bytes wait there.</summary>
+	public void Send(SerialPort device, string port, byte[] data)
+	{
+		SerialPort windowPort = Get<SerialPort>(port);
+		device.Write(data, 0, data.Length);
+		for (int wait = 0; windowPort.BytesToRead < data.Length && wait < 100; wait++)
+			Thread.Sleep(20);
+		Raise(windowPort, "OnDataReceived", Chars);
+	}
+
+	public void Send(SerialPort device, string port, string data)
+	{
+		Send(device, port, System.Text.Encoding.ASCII.GetBytes(data));
+	}
+
 	public void Close()
 	{
 		Form.Close();
@@ -102,6 +137,8 @@ sealed class Harness : IDisposable
 		if (!Form.IsDisposed)
 			Close();
 		messageBoxCloser.Dispose();
+		foreach (Process socat in socats)
+			socat.Kill();
 		Environment.CurrentDirectory = previousDirectory;
 		System.IO.Directory.Delete(Directory, true);
 	}
