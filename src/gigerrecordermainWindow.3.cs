@@ -560,7 +560,7 @@ namespace GigerRecorder {
         /// further.
         /// </summary>
         private void gigerrecordermainWindow_KeyUp(object sender, KeyEventArgs e) {
-            if (optionButton.Text == "しおりを挟む" && shiorienable.Checked && e.KeyData == Keys.Space && recordstartButton.Text == "計測終了(&S)") {
+            if (optionButton.Text == "しおりを挿む" && shiorienable.Checked && e.KeyData == Keys.Space && recordstartButton.Text == "計測終了(&S)") {
                 string winDir = System.Environment.GetEnvironmentVariable("windir");
                 optionButton.PerformClick();
                 statusbarComment.Text = "しおりを挿みました。";
