@@ -22,6 +22,7 @@ namespace GigerRecorder
 			this.gigerValue = new System.Windows.Forms.Label();
 			this.statusPanel = new System.Windows.Forms.Panel();
 			this.statusText = new System.Windows.Forms.Label();
+			this.idokeidooffsetresetbutton = new System.Windows.Forms.Button();
 			this.recordstartButton = new System.Windows.Forms.Button();
 			this.optionButton = new System.Windows.Forms.Button();
 			this.configTab = new System.Windows.Forms.TabControl();
@@ -53,7 +54,6 @@ namespace GigerRecorder
 			this.configPotinterface = new System.Windows.Forms.CheckBox();
 			this.configTokyo = new System.Windows.Forms.CheckBox();
 			this.idokeidooffsetcheck = new System.Windows.Forms.CheckBox();
-			this.idokeidooffsetresetbutton = new System.Windows.Forms.Button();
 			this.label14 = new System.Windows.Forms.Label();
 			this.calidoValue = new System.Windows.Forms.NumericUpDown();
 			this.label25 = new System.Windows.Forms.Label();
@@ -165,6 +165,7 @@ namespace GigerRecorder
 			this.mainwindowBackpanel.Controls.Add(this.gigervalueLabel);
 			this.mainwindowBackpanel.Controls.Add(this.gigerValue);
 			this.mainwindowBackpanel.Controls.Add(this.statusPanel);
+			this.mainwindowBackpanel.Controls.Add(this.idokeidooffsetresetbutton);
 			this.mainwindowBackpanel.Controls.Add(this.recordstartButton);
 			this.mainwindowBackpanel.Controls.Add(this.optionButton);
 			this.mainwindowBackpanel.Location = new System.Drawing.Point(0, 0);
@@ -259,12 +260,22 @@ namespace GigerRecorder
 			this.statusText.TabIndex = 0;
 			this.statusText.Text = "未接続";
 			// 
+			// idokeidooffsetresetbutton
+			// 
+			this.idokeidooffsetresetbutton.Enabled = false;
+			this.idokeidooffsetresetbutton.Location = new System.Drawing.Point(258, 84);
+			this.idokeidooffsetresetbutton.Name = "idokeidooffsetresetbutton";
+			this.idokeidooffsetresetbutton.Size = new System.Drawing.Size(64, 24);
+			this.idokeidooffsetresetbutton.TabIndex = 9;
+			this.idokeidooffsetresetbutton.Text = "リセット";
+			this.idokeidooffsetresetbutton.Click += new System.EventHandler(this.idokeidooffsetresetbutton_Click);
+			// 
 			// recordstartButton
 			// 
 			this.recordstartButton.Location = new System.Drawing.Point(330, 36);
 			this.recordstartButton.Name = "recordstartButton";
 			this.recordstartButton.Size = new System.Drawing.Size(124, 34);
-			this.recordstartButton.TabIndex = 9;
+			this.recordstartButton.TabIndex = 10;
 			this.recordstartButton.Text = "計測開始(&S)";
 			this.recordstartButton.Click += new System.EventHandler(this.recordstartButton_Click);
 			// 
@@ -273,7 +284,7 @@ namespace GigerRecorder
 			this.optionButton.Location = new System.Drawing.Point(330, 76);
 			this.optionButton.Name = "optionButton";
 			this.optionButton.Size = new System.Drawing.Size(124, 34);
-			this.optionButton.TabIndex = 10;
+			this.optionButton.TabIndex = 11;
 			this.optionButton.Text = "オプション(&O)";
 			this.optionButton.Click += new System.EventHandler(this.optionButton_Click);
 			// 
@@ -617,7 +628,6 @@ namespace GigerRecorder
 			this.groupBox8.Controls.Add(this.configPotinterface);
 			this.groupBox8.Controls.Add(this.configTokyo);
 			this.groupBox8.Controls.Add(this.idokeidooffsetcheck);
-			this.groupBox8.Controls.Add(this.idokeidooffsetresetbutton);
 			this.groupBox8.Controls.Add(this.label14);
 			this.groupBox8.Controls.Add(this.calidoValue);
 			this.groupBox8.Controls.Add(this.label25);
@@ -656,22 +666,12 @@ namespace GigerRecorder
 			this.idokeidooffsetcheck.Text = "オフセット補正";
 			this.idokeidooffsetcheck.CheckedChanged += new System.EventHandler(this.idokeidooffsetcheck_CheckedChanged);
 			// 
-			// idokeidooffsetresetbutton
-			// 
-			this.idokeidooffsetresetbutton.Enabled = false;
-			this.idokeidooffsetresetbutton.Location = new System.Drawing.Point(150, 38);
-			this.idokeidooffsetresetbutton.Name = "idokeidooffsetresetbutton";
-			this.idokeidooffsetresetbutton.Size = new System.Drawing.Size(70, 22);
-			this.idokeidooffsetresetbutton.TabIndex = 3;
-			this.idokeidooffsetresetbutton.Text = "リセット";
-			this.idokeidooffsetresetbutton.Click += new System.EventHandler(this.idokeidooffsetresetbutton_Click);
-			// 
 			// label14
 			// 
 			this.label14.AutoSize = true;
 			this.label14.Location = new System.Drawing.Point(8, 70);
 			this.label14.Name = "label14";
-			this.label14.TabIndex = 4;
+			this.label14.TabIndex = 3;
 			this.label14.Text = "緯度";
 			// 
 			// calidoValue
@@ -696,14 +696,14 @@ namespace GigerRecorder
             -2147483648});
 			this.calidoValue.Name = "calidoValue";
 			this.calidoValue.Size = new System.Drawing.Size(70, 19);
-			this.calidoValue.TabIndex = 5;
+			this.calidoValue.TabIndex = 4;
 			// 
 			// label25
 			// 
 			this.label25.AutoSize = true;
 			this.label25.Location = new System.Drawing.Point(118, 70);
 			this.label25.Name = "label25";
-			this.label25.TabIndex = 6;
+			this.label25.TabIndex = 5;
 			this.label25.Text = "経度";
 			// 
 			// calkeidoValue
@@ -728,7 +728,7 @@ namespace GigerRecorder
             -2147483648});
 			this.calkeidoValue.Name = "calkeidoValue";
 			this.calkeidoValue.Size = new System.Drawing.Size(70, 19);
-			this.calkeidoValue.TabIndex = 7;
+			this.calkeidoValue.TabIndex = 6;
 			// 
 			// configGaibukikigpsgroupbox
 			// 
