@@ -39,6 +39,12 @@ sealed class Harness : IDisposable
 		return string.Join("\n", lines) + "\n";
 	}
 
+	static Harness()
+	{
+		// The Windows sounds that the game controller and the space key play.
+		Environment.SetEnvironmentVariable("windir", Path.Combine(Output, "windir"));
+	}
+
 	/// <param name="ini">Contents of GeigerRecorder.ini; null leaves the file out.</param>
 	public Harness(string ini)
 	{
