@@ -486,7 +486,7 @@ namespace GigerRecorder {
                 calidoValue.Enabled = true;
                 calkeidoValue.Enabled = true;
                 idokeidooffsetresetbutton.Enabled = true;
-                if (gigernameValue.Text.Equals("TR1102")) {
+                if (gigernameValue.Text.Equals("TRZ1102")) {
                     idokeidooffsetresetbutton.BackColor = Color.Gray;
                 } else if (!gigernameValue.Text.Equals("TRZ1102")) {
                     idokeidooffsetresetbutton.BackColor = Color.FromArgb(212, 208, 200);
