@@ -1164,7 +1164,7 @@ namespace GigerRecorder
 			this.BackGroundValue.Enabled = false;
 			this.BackGroundValue.Location = new System.Drawing.Point(322, 3);
 			this.BackGroundValue.Maximum = new decimal(new int[] {
-            100000,
+            100000000,
             0,
             0,
             0});
