@@ -60,24 +60,16 @@ namespace Microsoft.DirectX.DirectInput
 	{
 		public InputRange(int min, int max)
 		{
-			Min = min;
-			Max = max;
 		}
-
-		public int Min { get; }
-
-		public int Max { get; }
 	}
 
 	public class DeviceProperties
 	{
-		internal readonly Dictionary<int, InputRange> Ranges = new Dictionary<int, InputRange>();
-
 		public bool AxisModeAbsolute { get; set; }
 
+		/// <summary>The stand-in reports no axis positions, so a range changes nothing it reads.</summary>
 		public void SetRange(ParameterHow how, int objectId, InputRange range)
 		{
-			Ranges[objectId] = range;
 		}
 	}
 
