@@ -63,9 +63,7 @@ public class GamepadTests : IDisposable
 		{
 			File.Delete(pad);
 			window.Raise("joysticktick", "OnTick");
-			while (window.Messages.Count == 0)
-				window.Pump();
-			Assert.StartsWith("ゲームパッドが取り外されました。", window.Messages[0]);
+			Assert.StartsWith("ゲームパッドが取り外されました。", window.WaitForMessage());
 			Assert.False(window.Get<Timer>("joysticktick").Enabled);
 		}
 	}

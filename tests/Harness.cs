@@ -78,6 +78,18 @@ sealed class Harness : IDisposable
 		Application.DoEvents();
 	}
 
+	/// <summary>Pumps the window's messages until it has shown a message box (10 s at most); returns the first.</summary>
+	public string WaitForMessage()
+	{
+		for (int wait = 0; Messages.Count == 0 && wait < 500; wait++)
+		{
+			Pump();
+			Thread.Sleep(20);
+		}
+		Assert.NotEmpty(Messages);
+		return Messages[0];
+	}
+
 	public T Get<T>(string field)
 	{
 		return (T)typeof(gigerrecordermainWindow).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);

@@ -57,8 +57,7 @@ public class RecordingTests
 		{
 			window.Device("gps");
 			window.Get<Button>("recordstartButton").PerformClick();
-			while (window.Messages.Count == 0)
-				window.Pump();
+			window.WaitForMessage();
 			Assert.Equal("線量計に接続出来ません。。。( ´･ω･)", window.Messages.Single());
 			Assert.False(window.Get<SerialPort>("gpsreceiverSerialport").IsOpen);
 			Assert.Equal("計測開始(&S)", window.Text("recordstartButton"));

@@ -128,9 +128,7 @@ public class SettingsTests
 			Assert.True(Enabled(window, "shiorienable"));
 
 			window.Get<CheckBox>("forceAlartcheck").Checked = false;
-			while (window.Messages.Count == 0)
-				window.Pump();
-			Assert.StartsWith("涅槃が垣間見える線量", window.Messages[0]);
+			Assert.StartsWith("涅槃が垣間見える線量", window.WaitForMessage());
 		}
 	}
 
