@@ -260,9 +260,9 @@ namespace GigerRecorder
 			
 			//度単位に変換
 			idoR = gpsidotxt; keidoR = gpskeidotxt;
-			// Worked example: "35ﾟ39'12.345 N" becomes "35.39.12345". The first two characters
-			// give 35 degrees, and from index 3, "39.12345" / 60 = 0.65206, so w = "35.65206".
-			// Longitude works the same way with three degree digits and minutes from index 4.
+			// Worked example: "35ﾟ39'12.345 N" becomes "35.39.12345". The part before the first dot
+			// gives 35 degrees, and after it, "39.12345" / 60 = 0.65206, so w = "35.65206". South
+			// and west get a minus sign, and the minutes are then taken away from the degrees.
 			if ((idoR != "") || (keidoR != "") ){
 				idoR = idoR.Replace(".","");
 				idoR = idoR.Replace("ﾟ",".");
@@ -273,12 +273,12 @@ namespace GigerRecorder
 				}
 				idoR = idoR.Replace("N","");
 				idoR = idoR.Replace("S","");
-				string wido = idoR.Substring(0,2);
+				string wido = idoR.Substring(0,idoR.IndexOf("."));
 				double didoR = double.Parse(wido);
-				string didodfun = idoR.Substring(3);
+				string didodfun = idoR.Substring(idoR.IndexOf(".")+1);
 				double didodfunR = double.Parse(didodfun);
 				didodfunR = didodfunR / 60.0;
-				double idotemR = didoR + didodfunR;
+				double idotemR = wido.StartsWith("-") ? didoR - didodfunR : didoR + didodfunR;
 	
 				keidoR = keidoR.Replace(".","");
 				keidoR = keidoR.Replace("ﾟ",".");
@@ -291,12 +291,12 @@ namespace GigerRecorder
 				keidoR = keidoR.Replace("W","");
 				keidoR = keidoR.TrimEnd();
 				
-				string keido = keidoR.Substring(0,3);
+				string keido = keidoR.Substring(0,keidoR.IndexOf("."));
 				double dkeidoR = double.Parse(keido);
-				string dkeidodfun = keidoR.Substring(4);
+				string dkeidodfun = keidoR.Substring(keidoR.IndexOf(".")+1);
 				double dkeidodfunR = double.Parse(dkeidodfun);
 				dkeidodfunR = dkeidodfunR/60.0;
-				double keidotemR = dkeidoR + dkeidodfunR;
+				double keidotemR = keido.StartsWith("-") ? dkeidoR - dkeidodfunR : dkeidoR + dkeidodfunR;
 				w = idotemR.ToString();
 				x = keidotemR.ToString();
 			}

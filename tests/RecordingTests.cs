@@ -10,6 +10,7 @@ public class RecordingTests
 {
 	const string Gga = "$GPGGA,031205.00,3539.1234,N,13945.6789,E,1,08,0.9,12.3,M,39.5,M,,*55\r\n";
 	const string Rmc = "$GPRMC,031205.00,A,3539.1234,N,13945.6789,E,10.0,45.0,141226,,,A*5B\r\n";
+	const string SouthWestGga = "$GPGGA,031205.00,3539.1234,S,13945.6789,W,1,08,0.9,12.3,M,39.5,M,,*5A\r\n";
 
 	static byte[] DoseRae2Frame(int hundredths)
 	{
@@ -106,6 +107,8 @@ public class RecordingTests
 			window.Send(gps, "gpsreceiverSerialport", Gga + Rmc);
 			Assert.Matches(@"^0,\S+ \S+,,0\.35,1(\.0000)?,2,100,GPS,A,\S+,3:12:5\.00000,35\.6520566\d*,N,139\.761315,E,10\.0,N,45\.0,8,12\.3,M,39\.5,M$",
 				File.ReadAllText(Today("log", ".log")).TrimEnd());
+			window.Send(gps, "gpsreceiverSerialport", SouthWestGga);
+			Assert.Matches(@",35\.6520566\d*,S,139\.761315,W,", File.ReadAllLines(Today("log", ".log"))[1]);
 
 			logType.Text = "POTフォーマット";
 			window.Send(gps, "gpsreceiverSerialport", Gga + Rmc);
