@@ -109,10 +109,10 @@ namespace GigerRecorder
 							// 時刻表現に変える
 							timetxt = timetxt.Insert(2,":");
 							timetxt = timetxt.Insert(5,":");
-							// "123456.00" becomes "12:34:56.00" and parses as that time today.
+							// "123456.00" becomes "12:34:56.00", that time on today's UTC date.
 							// Nine hours are added for display, and the log formats subtract them
 							// again.
-							timenow = DateTime.Parse(timetxt).AddHours(9);
+							timenow = DateTime.UtcNow.Date.Add(DateTime.Parse(timetxt).TimeOfDay).AddHours(9);
 							timetxt = timenow.ToString("HH:mm:ss");
 							p++;
 							sdata = sdata.Substring(p);

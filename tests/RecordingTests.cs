@@ -85,6 +85,23 @@ public class RecordingTests
 	[Fact]
 	public void Each_log_type_writes_its_file()
 	{
+		// In a zone whose date is not the UTC date now, the GPS time must still carry the UTC date.
+		string zone = Environment.GetEnvironmentVariable("TZ");
+		Environment.SetEnvironmentVariable("TZ", DateTime.UtcNow.Hour < 12 ? "Etc/GMT+12" : "Etc/GMT-14");
+		TimeZoneInfo.ClearCachedData();
+		try
+		{
+			WriteEachLogType();
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("TZ", zone);
+			TimeZoneInfo.ClearCachedData();
+		}
+	}
+
+	static void WriteEachLogType()
+	{
 		using (var window = new Harness(Harness.Ini("GPSCOMPort=gps", "DosimeterCOMPort=dose")))
 		{
 			SerialPort gps = window.Device("gps");
@@ -99,7 +116,7 @@ public class RecordingTests
 			string[] raw = File.ReadAllLines(Today("nme", ".nme"));
 			Assert.Equal(new[] { Gga.Trim(), Rmc.Trim() }, raw.Skip(1));
 			string dmdrt = raw[0].Substring(0, raw[0].Length - 2);
-			Assert.StartsWith("$DMDRT,0," + DateTime.Today.ToString("yyyyMMdd") + ",031205.00000,0.35,0," + coefficient + ",100,*", dmdrt);
+			Assert.StartsWith("$DMDRT,0," + DateTime.UtcNow.ToString("yyyyMMdd") + ",031205.00000,0.35,0," + coefficient + ",100,*", dmdrt);
 			int checksum = dmdrt.Substring(1, dmdrt.Length - 4).Aggregate(0, (sum, c) => sum ^ c);
 			Assert.Equal(checksum.ToString("X2"), raw[0].Substring(raw[0].Length - 2));
 
