@@ -514,12 +514,12 @@ namespace GigerRecorder
 									+ keisokuheight.Value.ToString()
 									+ ",*";
 							}
-							// XOR of the characters from index 1 (after '$') up to index Length-4,
-							// written as two hex digits after '*', as in an NMEA checksum.
+							// XOR of the characters between '$' and '*', written as two hex digits
+							// after '*', as in an NMEA checksum.
 							Char[] recordbuff = recordtxt.ToCharArray();
 							Char buff1 = recordbuff[1];
 							int checksum = System.Convert.ToInt32(buff1);
-							for (int bufcount = 2;bufcount <= recordtxt.Length - 4; bufcount++) {
+							for (int bufcount = 2;bufcount <= recordtxt.Length - 2; bufcount++) {
 								checksum = checksum ^ System.Convert.ToInt32(recordbuff[bufcount]);
 							}
 							string nmeechecksum = string.Format("{0:X2}",checksum);

@@ -117,7 +117,7 @@ public class RecordingTests
 			Assert.Equal(new[] { Gga.Trim(), Rmc.Trim() }, raw.Skip(1));
 			string dmdrt = raw[0].Substring(0, raw[0].Length - 2);
 			Assert.StartsWith("$DMDRT,0," + DateTime.UtcNow.ToString("yyyyMMdd") + ",031205.00000,0.35,0," + coefficient + ",100,*", dmdrt);
-			int checksum = dmdrt.Substring(1, dmdrt.Length - 4).Aggregate(0, (sum, c) => sum ^ c);
+			int checksum = dmdrt.Substring(1, dmdrt.Length - 2).Aggregate(0, (sum, c) => sum ^ c);
 			Assert.Equal(checksum.ToString("X2"), raw[0].Substring(raw[0].Length - 2));
 
 			logType.Text = "線量+GPSをMix";
