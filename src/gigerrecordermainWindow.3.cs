@@ -337,12 +337,15 @@ namespace GigerRecorder {
         }
         /// <summary>
         /// While recording with a dosimeter selected, a closed dosimeter port is reopened on every
-        /// tick. Close runs before Open on the port object.
+        /// tick. Close runs before Open on the port object; a port that cannot open yet is tried
+        /// again on the next tick.
         /// </summary>
         private void timer2_Tick(object sender, EventArgs e) {
             if (recordstartButton.Text == "計測終了(&S)" && !gigernameValue.Text.Equals("使わない") && !gigercounterSerialport.IsOpen) {
                 gigercounterSerialport.Close();
-                gigercounterSerialport.Open();
+                try {
+                    gigercounterSerialport.Open();
+                } catch {}
             }
         }
         private void checkBox1_CheckedChanged(object sender, EventArgs e) {

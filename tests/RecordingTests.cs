@@ -235,6 +235,12 @@ public class RecordingTests
 			window.Get<Button>("recordstartButton").PerformClick();
 			SerialPort port = window.Get<SerialPort>("gigercounterSerialport");
 			port.Close();
+			string dose = Path.Combine(window.Directory, "dose");
+			File.Move(dose, dose + "-unplugged");
+			window.Raise("timer2", "OnTick");
+			Assert.False(port.IsOpen);
+
+			File.Move(dose + "-unplugged", dose);
 			window.Raise("timer2", "OnTick");
 			Assert.True(port.IsOpen);
 		}
