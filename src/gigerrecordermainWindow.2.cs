@@ -14,9 +14,13 @@ namespace GigerRecorder
 		/// GPS GPGGAを読んでパースする部分
 		/// </summary>
 		void gpsreceiverSerialport_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e) {
-			// This handler runs on the serial port's worker thread. Turning the check off lets it
-			// write to form controls directly instead of getting an InvalidOperationException.
+			// The serial port raises this on its worker thread. It is run again on the window's
+			// thread, so that it and the dosimeter handler never touch the controls at once.
 			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+			if (InvokeRequired) {
+				Invoke(new System.IO.Ports.SerialDataReceivedEventHandler(gpsreceiverSerialport_DataReceived), sender, e);
+				return;
+			}
 			string s;
 			string sdata;
 			string f = "";
@@ -579,6 +583,10 @@ namespace GigerRecorder
 		/// </summary>
 		void gigercounterSerialport_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e) {
 			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+			if (InvokeRequired) {
+				Invoke(new System.IO.Ports.SerialDataReceivedEventHandler(gigercounterSerialport_DataReceived), sender, e);
+				return;
+			}
 			int count = gigercounterSerialport.BytesToRead;
 			double fulldata = 0;
 			statusPanel.BackColor = Color.GreenYellow;
