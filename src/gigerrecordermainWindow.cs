@@ -250,6 +250,7 @@ namespace GigerRecorder
 				inifp.Close();
 
 			}catch{
+				if(inifp!=null)inifp.Close();
 				inidef = 1;
 			}
 
@@ -371,8 +372,8 @@ namespace GigerRecorder
 					inidef=2;
 					
 				}finally{
-					// Closing again is needed because an exception while reading could leave the
-					// reader and stream open; Close on an already closed stream does nothing.
+					// The reader and stream were closed after reading; Close on an already closed
+					// stream does nothing.
 					if(inisr!=null)inisr.Close();
 					if(inifp!=null)inifp.Close();
 					
