@@ -264,14 +264,15 @@ namespace GigerRecorder {
                 if (idoString.EndsWith("S")) { idoString = "-" + idoString; }
                 idoString = idoString.Replace("N", "");
                 idoString = idoString.Replace("S", "");
-                // Two leading characters are taken as whole degrees, and everything after index 3
-                // as decimal minutes. Example: "35.41.1234" gives 35 + 41.1234/60 = 35.68539.
-                string idoStringhondo = idoString.Substring(0, 2);
+                // The part before the first dot is taken as whole degrees, and everything after it
+                // as decimal minutes. Example: "35.41.1234" gives 35 + 41.1234/60 = 35.68539. With
+                // a minus sign (south) the minutes are taken away.
+                string idoStringhondo = idoString.Substring(0, idoString.IndexOf("."));
                 decimal tempidousu = Decimal.Parse(idoStringhondo);
-                string idoStringfun = idoString.Substring(3);
+                string idoStringfun = idoString.Substring(idoString.IndexOf(".") + 1);
                 decimal tempidofun = Decimal.Parse(idoStringfun);
                 tempidofun = tempidofun / 60;
-                decimal asu = tempidousu + tempidofun;
+                decimal asu = idoStringhondo.StartsWith("-") ? tempidousu - tempidofun : tempidousu + tempidofun;
                 // 経度計算
                 string keidoString = gpskeidoValue.Text;
                 keidoString = keidoString.Replace(".", "");
@@ -282,14 +283,14 @@ namespace GigerRecorder {
                 keidoString = keidoString.Replace("E", "");
                 keidoString = keidoString.Replace("W", "");
                 keidoString = keidoString.TrimEnd();
-                // Longitude uses three degree digits, so minutes start at index 4. Example:
-                // "139.45.6789" gives 139 + 45.6789/60 = 139.761315.
-                string keidoStringhondo = keidoString.Substring(0, 3);
+                // Longitude is read the same way. Example: "139.45.6789" gives
+                // 139 + 45.6789/60 = 139.761315.
+                string keidoStringhondo = keidoString.Substring(0, keidoString.IndexOf("."));
                 decimal tempkeidousu = Decimal.Parse(keidoStringhondo);
-                string keidoStringfun = keidoString.Substring(4);
+                string keidoStringfun = keidoString.Substring(keidoString.IndexOf(".") + 1);
                 decimal tempkeidofun = Decimal.Parse(keidoStringfun);
                 tempkeidofun = tempkeidofun / 60;
-                decimal akeisu = tempkeidousu + tempkeidofun;
+                decimal akeisu = keidoStringhondo.StartsWith("-") ? tempkeidousu - tempkeidofun : tempkeidousu + tempkeidofun;
                 // The two display fields get the values before the Tokyo shift and the user offset
                 // are added. Only the clipboard text carries those corrections.
                 POTidowgs84.Text = asu.ToString();
