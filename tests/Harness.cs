@@ -78,14 +78,20 @@ sealed class Harness : IDisposable
 		Application.DoEvents();
 	}
 
-	/// <summary>Pumps the window's messages until it has shown a message box (10 s at most); returns the first.</summary>
-	public string WaitForMessage()
+	/// <summary>Pumps the window's messages until done() holds (10 s at most).</summary>
+	public void PumpUntil(Func<bool> done)
 	{
-		for (int wait = 0; Messages.Count == 0 && wait < 500; wait++)
+		for (int wait = 0; !done() && wait < 500; wait++)
 		{
 			Pump();
 			Thread.Sleep(20);
 		}
+	}
+
+	/// <summary>Pumps the window's messages until it has shown a message box (10 s at most); returns the first.</summary>
+	public string WaitForMessage()
+	{
+		PumpUntil(() => Messages.Count > 0);
 		Assert.NotEmpty(Messages);
 		return Messages[0];
 	}
@@ -129,14 +135,20 @@ sealed class Harness : IDisposable
 		return device;
 	}
 
-	/// <summary>Writes to a device, then raises DataReceived on the window's port once the bytes wait there.</summary>
-	public void Send(SerialPort device, string port, byte[] data)
+	/// <summary>Writes to a device and returns the window's port once the bytes wait there.</summary>
+	public SerialPort Write(SerialPort device, string port, byte[] data)
 	{
 		SerialPort windowPort = Get<SerialPort>(port);
 		device.Write(data, 0, data.Length);
 		for (int wait = 0; windowPort.BytesToRead < data.Length && wait < 100; wait++)
 			Thread.Sleep(20);
-		Raise(windowPort, "OnDataReceived", Chars);
+		return windowPort;
+	}
+
+	/// <summary>Writes to a device, then raises DataReceived on the window's port once the bytes wait there.</summary>
+	public void Send(SerialPort device, string port, byte[] data)
+	{
+		Raise(Write(device, port, data), "OnDataReceived", Chars);
 	}
 
 	public void Send(SerialPort device, string port, string data)

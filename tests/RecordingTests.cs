@@ -88,19 +88,12 @@ public class RecordingTests
 		using (var window = new Harness(Harness.Ini("GPSCOMPort=gps", "DosimeterName=使わない")))
 		{
 			SerialPort gps = window.Device("gps");
-			SerialPort port = window.Get<SerialPort>("gpsreceiverSerialport");
 			window.Get<Button>("recordstartButton").PerformClick();
-			gps.Write(Gga);
-			for (int wait = 0; port.BytesToRead < Gga.Length && wait < 100; wait++)
-				System.Threading.Thread.Sleep(20);
+			SerialPort port = window.Write(gps, "gpsreceiverSerialport", System.Text.Encoding.ASCII.GetBytes(Gga));
 			var raised = System.Threading.Tasks.Task.Factory.StartNew(() => Harness.Raise(port, "OnDataReceived", Harness.Chars), System.Threading.Tasks.TaskCreationOptions.LongRunning);
 			System.Threading.Thread.Sleep(300);
 			Assert.Equal("00ﾟ00'00.00", window.Text("gpsidoValue"));
-			for (int wait = 0; !raised.IsCompleted && wait < 250; wait++)
-			{
-				window.Pump();
-				System.Threading.Thread.Sleep(20);
-			}
+			window.PumpUntil(() => raised.IsCompleted);
 			Assert.True(raised.Wait(0));
 			Assert.Equal("35ﾟ39'12.34 N", window.Text("gpsidoValue"));
 		}
