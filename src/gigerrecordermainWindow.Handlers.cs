@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Media;
-using GigerRecorder;
 using System.Diagnostics;
 
 #endregion
@@ -299,8 +298,8 @@ namespace GigerRecorder {
                 if (configTokyo.Checked) {
                     // Fixed degree shifts are added to latitude and longitude when the Tokyo
                     // option is checked.
-                    asu += Decimal.Parse("-0.003236111111111111");
-                    akeisu += Decimal.Parse("0.0032027777777777775");
+                    asu += -0.003236111111111111m;
+                    akeisu += 0.0032027777777777775m;
                 }
                 // GPSのオフセット値修正
                 asu += calidoValue.Value / 1000;

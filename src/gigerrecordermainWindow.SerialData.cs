@@ -24,10 +24,8 @@ namespace GigerRecorder
 			string s;
 			string sdata;
 			string f = "";
-			string[] sentences;
 			int p;
 			int linep;
-			int length;
 			string w = "";
 			string x = "";
 			string gpsidotxt = "";
@@ -68,7 +66,6 @@ namespace GigerRecorder
 				// エラーが出たらその旨を処理する
 				s = ex.Message;
 			}
-			length = s.Length;
 			sdata = s;
 			// If there is no "$GP", IndexOf returns -1 and Substring throws, so the batch becomes
 			// empty. Anything after the last CRLF is a partial sentence and is dropped.
@@ -107,9 +104,7 @@ namespace GigerRecorder
 							// Fields are cut by position in the sentence: time, latitude+N/S,
 							// longitude+E/W, fix quality, satellite count, HDOP, altitude+M, geoid
 							// height+M.
-							sentences = new string[12];
-							sentences[0] = sdata.Substring(0,p);//時刻とタイムゾーン
-							string timetxt = sentences[0];
+							string timetxt = sdata.Substring(0,p);//時刻とタイムゾーン
 							// 時刻表現に変える
 							timetxt = timetxt.Insert(2,":");
 							timetxt = timetxt.Insert(5,":");
@@ -123,27 +118,23 @@ namespace GigerRecorder
 							// The +2 keeps the comma and the hemisphere letter, e.g.
 							// "3539.12345,N".
 							p = sdata.IndexOf(",")+2;
-							sentences[1] = sdata.Substring(0,p);//緯度
-							gpsidotxt = sentences[1];
+							gpsidotxt = sdata.Substring(0,p);//緯度
 							// 書式をX'XX.XXXXXにする
 							gpsidotxt = gpsidotxt.Insert(2,"ﾟ");
 							gpsidotxt = gpsidotxt.Replace(".","'");
 							gpsidotxt = gpsidotxt.Insert(8,".");
 							gpsidotxt = gpsidotxt.Replace(",", " ");
-							string idotxt = gpsidotxt;
-							gpsidoValue.Text = idotxt;
+							gpsidoValue.Text = gpsidotxt;
 							p++;
 							sdata = sdata.Substring(p);
 							p = sdata.IndexOf(",")+2;
-							sentences[2] = sdata.Substring(0,p);//経度
-							gpskeidotxt = sentences[2];
+							gpskeidotxt = sdata.Substring(0,p);//経度
 							// 書式をXX'XX.XXXXXにして
 							gpskeidotxt = gpskeidotxt.Insert(3,"ﾟ");
 							gpskeidotxt = gpskeidotxt.Replace(".","'");
 							gpskeidotxt = gpskeidotxt.Insert(9,".");
 							gpskeidotxt = gpskeidotxt.Replace(",", " ");
-							string keidotxt = gpskeidotxt;
-							gpskeidoValue.Text = keidotxt;
+							gpskeidoValue.Text = gpskeidotxt;
 							p++;
 							sdata = sdata.Substring(p);
 							p = sdata.IndexOf(",");
@@ -182,17 +173,14 @@ namespace GigerRecorder
 							p = sdata.IndexOf(",")+1;
 							sdata = sdata.Substring(p);
 							p = sdata.IndexOf(",")+2;
-							sentences[3] = sdata.Substring(0,p);//高度
-							gpskoudotxt = sentences[3];
+							gpskoudotxt = sdata.Substring(0,p);//高度
 							gpskoudotxt = gpskoudotxt.Replace(",", " ");
 							gpskoudotxt = gpskoudotxt.Replace("M", "m");
 							p++;
 							sdata = sdata.Substring(p);
-							sentences[4] = gpskoudotxt;
 							gpskoudoValue.Text = gpskoudotxt;
 							p = sdata.IndexOf(",")+2;
-							sentences[5] = sdata.Substring(0,p);//ジオイド高
-							gpsgeoidhtxt = sentences[5];
+							gpsgeoidhtxt = sdata.Substring(0,p);//ジオイド高
 							gpsgeoidhtxt = gpsgeoidhtxt.Replace(",", " ");
 							gpsgeoidhtxt = gpsgeoidhtxt.Replace("M", "m");
 							p++;
@@ -521,10 +509,9 @@ namespace GigerRecorder
 							// XOR of the characters between '$' and '*', written as two hex digits
 							// after '*', as in an NMEA checksum.
 							Char[] recordbuff = recordtxt.ToCharArray();
-							Char buff1 = recordbuff[1];
-							int checksum = System.Convert.ToInt32(buff1);
+							int checksum = recordbuff[1];
 							for (int bufcount = 2;bufcount <= recordtxt.Length - 2; bufcount++) {
-								checksum = checksum ^ System.Convert.ToInt32(recordbuff[bufcount]);
+								checksum = checksum ^ recordbuff[bufcount];
 							}
 							string nmeechecksum = string.Format("{0:X2}",checksum);
 							recordtxt = recordtxt + nmeechecksum + "\r\n" + f;
@@ -605,13 +592,12 @@ namespace GigerRecorder
 				if (gigercounterSerialport.IsOpen) {
 					gigercounterSerialport.Read(data, 0, count);
 				}
-				string mymistake = count + "";
 				if (gigercounterSerialport.IsOpen) {
 					gigercounterSerialport.DiscardOutBuffer();
 				}
 				// A frame is accepted only when its last byte is 125 and the byte at count-4 is 4.
 				// Value bytes sit just before that, most significant first.
-				if ((count > dataparser + 3) && (System.Convert.ToByte(data[count-1]) == 125) && (System.Convert.ToByte(data[(count)-4]) == 4)) {
+				if ((count > dataparser + 3) && (data[count-1] == 125) && (data[count-4] == 4)) {
 					if (dataparser > 3)
 						datatemp = string.Format("{0:X2}",data[count - 8]);
 					if (dataparser > 2)
@@ -621,8 +607,7 @@ namespace GigerRecorder
 					if (dataparser > 0)
 						datatemp = datatemp + string.Format("{0:X2}",data[count - 5]);
 					// Example with two bytes, 01 2C: "012C" = 300, and 300 / 100 gives 3.00μSv/h.
-					Double messystem = Int32.Parse(datatemp, System.Globalization.NumberStyles.HexNumber);
-					fulldata = messystem/100;
+					fulldata = Int32.Parse(datatemp, System.Globalization.NumberStyles.HexNumber)/100.0;
 					string dose = fulldata.ToString("0.00");
 					dose = dose + "μSv/h";
 					gigerValue.Text = dose;
@@ -638,8 +623,6 @@ namespace GigerRecorder
 				}
 			} else if (gigernameValue.Text == "TRZ1102") {
 				string data = "";
-				string datatxt = "";
-				int dataparser = 1;
 				if (gigercounterSerialport.IsOpen) {
 					data = gigercounterSerialport.ReadExisting();
 					gigercounterSerialport.DiscardInBuffer();
@@ -653,8 +636,8 @@ namespace GigerRecorder
 						// The reading is a fraction of 0x1000000, scaled by 11.7 and both
 						// coefficients. For example, "800000" gives 0.5 * 11.7 = 5.85 before the
 						// coefficients are applied.
-						doubledata = ((double)intdata / (double)0x1000000) * 1.17 * 10.0 * double.Parse(gigerkeisu.Value.ToString());
-						doubledata = doubledata * double.Parse(kouseiCpm.Value.ToString());
+						doubledata = ((double)intdata / 0x1000000) * 1.17 * 10.0 * (double)gigerkeisu.Value;
+						doubledata = doubledata * (double)kouseiCpm.Value;
 						cpmvalue.Text = doubledata.ToString("#######0");
 						if (gigerValue.Text == "cpm") {
 							gigerValue.Text = "0cpm";
@@ -671,15 +654,13 @@ namespace GigerRecorder
 						if (cpmdata[1] != 0) {
 							idokeidooffsetresetbutton.BackColor = System.Drawing.Color.FromArgb(212,208,200);
 						}
-						double cpmAverage = 0.0;
-						cpmAverage = double.Parse(cpmover.ToString())/double.Parse(heikinkatimevalue.Value.ToString());
+						double cpmAverage = (double)cpmover/(double)heikinkatimevalue.Value;
 						gigerValue.Text = cpmAverage.ToString("#######0") + "cpm";
 						string modetxt = "[汚染地図作製ﾓｰﾄﾞ]";
 						if ((gigernameValue.Text != "使わない")&&(gpsnameValue.Text == "使わない")) {
 							modetxt ="[定点観測モード]";
 						} 
 						this.Text = cpmAverage.ToString("#######0") + "cpm" + " - GeigerRecorder" + modetxt;
-						string cpmalarmtxt = doubledata.ToString("#######0");
 						// With a background of 30 cpm and 150%, any reading above 45 cpm counts.
 						// The panel turns yellow only after more than alarttime consecutive
 						// counts, and one reading at or below the limit resets the count.
@@ -788,16 +769,14 @@ namespace GigerRecorder
 			// GreenYellow while handling, Green when done, so the panel shows activity per event.
 			statusPanel.BackColor = Color.Green;
 			
-			string secnowtxt;
 			int timeint;
 			int nowsecint;
 			int intsubtraction;
 
 			//定点観測モードのログ出力
 			if ((gigernameValue.Text != "使わない")&&(gpsnameValue.Text == "使わない")&&(saveenablecheckbox.Checked)) {
-				secnowtxt = System.DateTime.Now.Second.ToString();
 				timeint = int.Parse(DateTimeNowValue.Text);
-				nowsecint = int.Parse(secnowtxt);
+				nowsecint = System.DateTime.Now.Second;
 				intsubtraction = timeint - nowsecint;
 				// Writes roughly once per second. The last written second is kept in
 				// DateTimeNowValue, and a gap of more than one second in either direction triggers
