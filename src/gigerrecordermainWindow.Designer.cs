@@ -110,7 +110,7 @@ namespace GigerRecorder
 			this.statusbar = new System.Windows.Forms.StatusStrip();
 			this.statusbarComment = new System.Windows.Forms.ToolStripStatusLabel();
 			this.gpssokuiValue = new System.Windows.Forms.ToolStripStatusLabel();
-			this.statusBartempknot = new System.Windows.Forms.ToolStripStatusLabel();
+			this.statusBartempkmh = new System.Windows.Forms.ToolStripStatusLabel();
 			this.statusBartempdeg = new System.Windows.Forms.ToolStripStatusLabel();
 			this.POTidowgs84 = new System.Windows.Forms.ToolStripStatusLabel();
 			this.POTkeidowgs84 = new System.Windows.Forms.ToolStripStatusLabel();
@@ -1288,7 +1288,7 @@ namespace GigerRecorder
 			this.statusbar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.statusbarComment,
             this.gpssokuiValue,
-            this.statusBartempknot,
+            this.statusBartempkmh,
             this.statusBartempdeg,
             this.POTidowgs84,
             this.POTkeidowgs84,
@@ -1319,12 +1319,12 @@ namespace GigerRecorder
 			this.gpssokuiValue.Name = "gpssokuiValue";
 			this.gpssokuiValue.Size = new System.Drawing.Size(75, 17);
 			// 
-			// statusBartempknot
+			// statusBartempkmh
 			// 
-			this.statusBartempknot.Name = "statusBartempknot";
-			this.statusBartempknot.Size = new System.Drawing.Size(13, 17);
-			this.statusBartempknot.Text = "0";
-			this.statusBartempknot.Visible = false;
+			this.statusBartempkmh.Name = "statusBartempkmh";
+			this.statusBartempkmh.Size = new System.Drawing.Size(13, 17);
+			this.statusBartempkmh.Text = "0";
+			this.statusBartempkmh.Visible = false;
 			// 
 			// statusBartempdeg
 			// 

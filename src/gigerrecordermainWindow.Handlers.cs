@@ -271,7 +271,7 @@ namespace GigerRecorder {
                 string idoStringfun = idoString.Substring(idoString.IndexOf(".") + 1);
                 decimal tempidofun = Decimal.Parse(idoStringfun);
                 tempidofun = tempidofun / 60;
-                decimal asu = idoStringhondo.StartsWith("-") ? tempidousu - tempidofun : tempidousu + tempidofun;
+                decimal idodegrees = idoStringhondo.StartsWith("-") ? tempidousu - tempidofun : tempidousu + tempidofun;
                 // 経度計算
                 string keidoString = gpskeidoValue.Text;
                 keidoString = keidoString.Replace(".", "");
@@ -289,25 +289,25 @@ namespace GigerRecorder {
                 string keidoStringfun = keidoString.Substring(keidoString.IndexOf(".") + 1);
                 decimal tempkeidofun = Decimal.Parse(keidoStringfun);
                 tempkeidofun = tempkeidofun / 60;
-                decimal akeisu = keidoStringhondo.StartsWith("-") ? tempkeidousu - tempkeidofun : tempkeidousu + tempkeidofun;
+                decimal keidodegrees = keidoStringhondo.StartsWith("-") ? tempkeidousu - tempkeidofun : tempkeidousu + tempkeidofun;
                 // The two display fields get the values before the Tokyo shift and the user offset
                 // are added. Only the clipboard text carries those corrections.
-                POTidowgs84.Text = asu.ToString();
-                POTkeidowgs84.Text = akeisu.ToString();
+                POTidowgs84.Text = idodegrees.ToString();
+                POTkeidowgs84.Text = keidodegrees.ToString();
                 // 東京測地系変換結果表示
                 if (configTokyo.Checked) {
                     // Fixed degree shifts are added to latitude and longitude when the Tokyo
                     // option is checked.
-                    asu += -0.003236111111111111m;
-                    akeisu += 0.0032027777777777775m;
+                    idodegrees += -0.003236111111111111m;
+                    keidodegrees += 0.0032027777777777775m;
                 }
                 // GPSのオフセット値修正
-                asu += calidoValue.Value / 1000;
-                akeisu += calkeidoValue.Value / 1000;
+                idodegrees += calidoValue.Value / 1000;
+                keidodegrees += calkeidoValue.Value / 1000;
                 // ここはKNLink用なのでどのフォーマットが設定されていても出力して構わない・・・はず。
-                idoString = asu.ToString();
-                keidoString = akeisu.ToString();
-                string knspeed = statusBartempknot.Text;
+                idoString = idodegrees.ToString();
+                keidoString = keidodegrees.ToString();
+                string knspeed = statusBartempkmh.Text;
                 string knangle = statusBartempdeg.Text;
                 // The clipboard line is always built in this same format, whatever log format is
                 // chosen.

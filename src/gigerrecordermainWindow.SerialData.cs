@@ -23,11 +23,11 @@ namespace GigerRecorder
 			}
 			string s;
 			string sdata;
-			string f = "";
+			string gpslines = "";
 			int p;
 			int linep;
-			string w = "";
-			string x = "";
+			string idodegrees = "";
+			string keidodegrees = "";
 			string gpsidotxt = "";
 			string gpskeidotxt = "";
 			string gpssokuiAmari = "0";
@@ -36,10 +36,10 @@ namespace GigerRecorder
 			// If no $GPGGA line arrives in this batch, this stays the local clock time. The log
 			// lines below then still apply their -9 hour shift to it.
 			DateTime timenow = DateTime.Now;
-			string gpskouteidtxt = "0";
-			double gpskouteidtxt_double;
-			string gpskoutentemp = "0";
-			double gpsskoutentemp_double;
+			string gpsspeedtxt = "0";
+			double gpsspeed_double;
+			string gpscoursetxt = "0";
+			double gpscourse_double;
 			string gpsgeoidhtxt= "0.0m";
 			
 			//表示設定
@@ -87,9 +87,9 @@ namespace GigerRecorder
 				if (linep > 0) {
 					sdata = s.Substring(0,linep);
 					if (sdata.LastIndexOf("$GP")!=-1) {
-						// Every line containing "$GP" is collected in f, which the raw .nme log
-						// appends after its $DMDRT line.
-						f+=sdata+"\r\n";
+						// Every line containing "$GP" is collected in gpslines, which the raw .nme
+						// log appends after its $DMDRT line.
+						gpslines+=sdata+"\r\n";
 					} else {
 						sdata="";
 					}
@@ -200,27 +200,27 @@ namespace GigerRecorder
 							p = sdata.IndexOf(",");
 							sdata = sdata.Substring(p+3);
 							p = sdata.IndexOf(",");
-							gpskouteidtxt = sdata.Substring(0,p);
+							gpsspeedtxt = sdata.Substring(0,p);
 							p++;
 							sdata = sdata.Substring(p);
 							p = sdata.IndexOf(",");
-							gpskoutentemp = sdata.Substring(0,p);
+							gpscoursetxt = sdata.Substring(0,p);
 							p++;
 							sdata = sdata.Substring(p);
 							// Speed in knots is converted to km/h, e.g. 10 knots gives 18.52 km/h.
-							gpskouteidtxt_double = double.Parse(gpskouteidtxt)*1.852;//knotをkm/hに変える
+							gpsspeed_double = double.Parse(gpsspeedtxt)*1.852;//knotをkm/hに変える
 							// An empty course field would make double.Parse throw, so it is
 							// replaced with "0.0".
-							if (gpskoutentemp == "") {
-								gpskoutentemp = "0.0";
+							if (gpscoursetxt == "") {
+								gpscoursetxt = "0.0";
 							}
-							gpsskoutentemp_double = double.Parse(gpskoutentemp);
-							if (gpskouteidtxt_double != 0) {
-								statusBartempdeg.Text = gpskoutentemp;
+							gpscourse_double = double.Parse(gpscoursetxt);
+							if (gpsspeed_double != 0) {
+								statusBartempdeg.Text = gpscoursetxt;
 							}
-							statusBartempknot.Text = gpskouteidtxt_double.ToString();
+							statusBartempkmh.Text = gpsspeed_double.ToString();
 							if (gigernameValue.Text == "使わない") {
-								gigerValue.Text = gpskouteidtxt_double.ToString("0km/h");
+								gigerValue.Text = gpsspeed_double.ToString("0km/h");
 							}
 						}
 				
@@ -253,8 +253,8 @@ namespace GigerRecorder
 			//度単位に変換
 			idoR = gpsidotxt; keidoR = gpskeidotxt;
 			// Worked example: "35ﾟ39'12.345 N" becomes "35.39.12345". The part before the first dot
-			// gives 35 degrees, and after it, "39.12345" / 60 = 0.65206, so w = "35.65206". South
-			// and west get a minus sign, and the minutes are then taken away from the degrees.
+			// gives 35 degrees, and after it, "39.12345" / 60 = 0.65206, so idodegrees = "35.65206".
+			// South and west get a minus sign, and the minutes are then taken away from the degrees.
 			if ((idoR != "") || (keidoR != "") ){
 				idoR = idoR.Replace(".","");
 				idoR = idoR.Replace("ﾟ",".");
@@ -289,8 +289,8 @@ namespace GigerRecorder
 				double dkeidodfunR = double.Parse(dkeidodfun);
 				dkeidodfunR = dkeidodfunR/60.0;
 				double keidotemR = keido.StartsWith("-") ? dkeidoR - dkeidodfunR : dkeidoR + dkeidodfunR;
-				w = idotemR.ToString();
-				x = keidotemR.ToString();
+				idodegrees = idotemR.ToString();
+				keidodegrees = keidotemR.ToString();
 			}
 			
 			/// <summary>
@@ -310,14 +310,14 @@ namespace GigerRecorder
 				// the threshold is at most the current reading.
 				if ((saveenablecheckbox.Checked) && ((!svfilter.Checked) || (gigernameValue.Text == "使わない"))
 				    || ((saveenablecheckbox.Checked == true)&&(svfilter.Checked == true)&&(double.Parse(svfilterValue.Text) <= svfilterdoubleValue))) {
-					string kenotime = System.DateTime.Today.ToString("yyyyMMdd");
+					string logfilepath = System.DateTime.Today.ToString("yyyyMMdd");
 					string recordtxt = "";
-					string kenomei = ".log";
+					string logfileext = ".log";
 					DateTime keisokuDateTime = System.DateTime.Now;
 					
 					//ログ保存データの形式を決める
 					if ((savelogtype.Text == "線量+GPSをMix")&&(gigernameValue.Text != "使わない")) {
-						kenomei = ".log";
+						logfileext = ".log";
 						// Fix quality 0/1/2 is rewritten as N/A/D in the mixed log line.
 						if (gpssokui == "0") {
 							gpssokui = "N";
@@ -328,19 +328,19 @@ namespace GigerRecorder
 						}
 						// Negative decimal degrees are written as a positive number followed by S
 						// or W.
-						if (w.StartsWith("-")) {
-							w += ",S";
-							w = w.Replace("-","");
+						if (idodegrees.StartsWith("-")) {
+							idodegrees += ",S";
+							idodegrees = idodegrees.Replace("-","");
 						} else {
-							w += ",N";
+							idodegrees += ",N";
 						}
-						if (x.StartsWith("-")) {
-							x += ",W";
-							x = x.Replace("-", "");
+						if (keidodegrees.StartsWith("-")) {
+							keidodegrees += ",W";
+							keidodegrees = keidodegrees.Replace("-", "");
 						} else {
-							x += ",E";
+							keidodegrees += ",E";
 						}
-						kenotime = "./log/log/"+kenotime;
+						logfilepath = "./log/log/"+logfilepath;
 						if (gigernameValue.Text == "DoseRAE2") {
 							recordtxt = "0,"
 								+ keisokuDateTime.ToString("yyyy/M/d H:m:s.fffff") + ",,"
@@ -353,12 +353,12 @@ namespace GigerRecorder
 								+ ","
 								+ timenow.AddHours(-9).ToString("yyyy/M/d,H:m:s.fffff")//GPS管理の時刻
 								+ ","
-								+ w //緯度
+								+ idodegrees //緯度
 								+ ","
-								+ x //経度
+								+ keidodegrees //経度
 								+ ","
-								+ gpskouteidtxt + ",N,"//速度
-								+ gpskoutentemp//方向
+								+ gpsspeedtxt + ",N,"//速度
+								+ gpscoursetxt//方向
 								+ ","
 								+ gpssokuiint + ","//測位信頼性
 								+ gpskoudotxt.Replace(" m", ",M") //高度
@@ -376,12 +376,12 @@ namespace GigerRecorder
 								+ gpssokui + ","
 								+ timenow.AddHours(-9).ToString("yyyy/M/d,H:m:s.fffff")//GPS管理の時刻
 								+ ","
-								+ w //緯度
+								+ idodegrees //緯度
 								+ ","
-								+ x //経度
+								+ keidodegrees //経度
 								+ ","
-								+ gpskouteidtxt + ",N,"//速度
-								+ gpskoutentemp//方向
+								+ gpsspeedtxt + ",N,"//速度
+								+ gpscoursetxt//方向
 								+ ","
 								+ gpssokuiint + ","//測位信頼性
 								+ gpskoudotxt.Replace(" m", ",M") //高度
@@ -395,19 +395,19 @@ namespace GigerRecorder
 							recordtxt = "LineNo,Day time,cpm,microSv/h,,\r\n";
 							fileno.Text = "0";
 						}
-					} else if ((savelogtype.Text == "POTフォーマット")&&(gigernameValue.Text != "使わない")&&(w != "")) {
-						kenotime = "./log/pot/"+kenotime;
-						kenomei = ".pot";
+					} else if ((savelogtype.Text == "POTフォーマット")&&(gigernameValue.Text != "使わない")&&(idodegrees != "")) {
+						logfilepath = "./log/pot/"+logfilepath;
+						logfileext = ".pot";
 						string hyojitxt = gpsidotxt.Replace("ﾟ","'");
 						// Takes the first two decimals of the minutes and scales them by 0.6 into
 						// seconds. For minutes 39.12345, "12.34" * 60 / 100 = 7.404, written as
 						// "07.4", so the text becomes "35'39'07'4".
 						double keisanidobunget = double.Parse(hyojitxt.Substring(6,5)) * 60 / 100;
 						hyojitxt = hyojitxt.Replace(".","'");
-						string iddotxt = hyojitxt.Substring(0,5) + "\'" + keisanidobunget.ToString("00.0");
-						iddotxt = iddotxt.Replace(".","'");
+						string idotxt = hyojitxt.Substring(0,5) + "\'" + keisanidobunget.ToString("00.0");
+						idotxt = idotxt.Replace(".","'");
 						if (gpsidotxt.EndsWith("S")) {
-							iddotxt = "-" + iddotxt;
+							idotxt = "-" + idotxt;
 						}
 						hyojitxt = gpskeidotxt.Replace("ﾟ","'");
 						double keisankeidobunget = double.Parse(hyojitxt.Substring(7,5)) * 60 / 100;
@@ -419,20 +419,20 @@ namespace GigerRecorder
 						}
 						// The month comes from the local clock, while the day and year come from
 						// the GPS time shifted back by nine hours.
-						string pdatime = DateTime.Now.Month+"";
+						string pdamonth = DateTime.Now.Month+"";
 						double alt = double.Parse(gpskoudotxt.Replace(" m", ""));
 						alt = Math.Round(alt);
 						recordtxt = "ORD=POI/tex=" + gigerValue.Text.Replace("/","／") + " , "
 							+ keisokuheight.Value.ToString()
 							+ "cm/ide="+ gpsnameValue.Text
 							+ "/des=" + gigernameValue.Text
-							+ "/ido=0" + iddotxt
+							+ "/ido=0" + idotxt
 							+ "/kei=" + keidotxt
 							+ "/alt=" + alt.ToString().Replace(".0 m","")
 							+ "/col=12"
 							+ "/pda=" + timenow.AddHours(-9).ToString("dd");
 						//DateTimeのToStringが-JAN-と表示してくれなかったので自前で作る
-						switch (pdatime) {
+						switch (pdamonth) {
 							case "1":
 								recordtxt = recordtxt + "-JAN-";
 								break;
@@ -476,14 +476,14 @@ namespace GigerRecorder
 							fileno.Text = "0";
 						}
 						//もし、POT出力しているファイルが存在しないときはDAT=を追加する
-						if (System.IO.File.Exists(kenotime+kenomei) == false) {
+						if (System.IO.File.Exists(logfilepath+logfileext) == false) {
 							// A new .pot file gets the DAT= datum line first. Existence is checked
 							// before this call appends anything.
 							recordtxt = "DAT=WGS84/WGS84/0.000/0.00000000/0/0/0\r\n" + recordtxt;
 						}
 					} else if (((savelogtype.Text == "生ログに$DMDRT付加")||(gigernameValue.Text == "使わない"))) {
-						kenotime = "./log/nme/"+kenotime;
-						kenomei = ".nme";
+						logfilepath = "./log/nme/"+logfilepath;
+						logfileext = ".nme";
 						if ((gigercounterSerialport.IsOpen)&&(gigernameValue.Text != "使わない")) {
 							if (gigernameValue.Text == "DoseRAE2") {
 								recordtxt = "$DMDRT,0,"
@@ -513,36 +513,36 @@ namespace GigerRecorder
 							for (int bufcount = 2;bufcount <= recordtxt.Length - 2; bufcount++) {
 								checksum = checksum ^ recordbuff[bufcount];
 							}
-							string nmeechecksum = string.Format("{0:X2}",checksum);
-							recordtxt = recordtxt + nmeechecksum + "\r\n" + f;
+							string nmeachecksum = string.Format("{0:X2}",checksum);
+							recordtxt = recordtxt + nmeachecksum + "\r\n" + gpslines;
 							if (fileno.Text != "0") {
 								// While fileno is not "0", a fixed header sentence replaces the
 								// $DMDRT reading and is written ahead of the raw GPS lines.
-								recordtxt = "$DMDRT,*43\r\n" + f;
+								recordtxt = "$DMDRT,*43\r\n" + gpslines;
 								fileno.Text = "0";
 							}
 						} else {
-							recordtxt = f;
+							recordtxt = gpslines;
 						}
-					} else if ((savelogtype.Text == "7色プロットツール")&&(gigernameValue.Text != "使わない")&&(w !="")) {
-						kenotime = "./log/ggm/"+kenotime;
-						kenomei = ".txt";
+					} else if ((savelogtype.Text == "7色プロットツール")&&(gigernameValue.Text != "使わない")&&(idodegrees !="")) {
+						logfilepath = "./log/ggm/"+logfilepath;
+						logfileext = ".txt";
 						// Coordinates are cut to at most 9 and 10 characters, which includes the
 						// ",N"/",E" suffix.
-						if (w.Length > 9) w = w.Substring(0,9);
-						if (x.Length > 10) x = x.Substring(0,10);
+						if (idodegrees.Length > 9) idodegrees = idodegrees.Substring(0,9);
+						if (keidodegrees.Length > 10) keidodegrees = keidodegrees.Substring(0,10);
 						recordtxt = timenow.ToString("HH:mm:ss") + "\t"
 						+ timenow.ToString("yyyy/MM/dd") + "\t"
 						+ gigerValue.Text.Replace("μSv/h","")
 						+ "\t"
-						+ w + "\t" + x + "\r\n";
+						+ idodegrees + "\t" + keidodegrees + "\r\n";
 						if (fileno.Text != "0") {
 							fileno.Text = "0";
 						}
 					}
 					// FileMode.Append creates the file but not the folder. If ./log/... is
 					// missing, this throws inside the event handler.
-					FileStream keisokuhiLogStream = new FileStream(kenotime+kenomei,FileMode.Append);
+					FileStream keisokuhiLogStream = new FileStream(logfilepath+logfileext,FileMode.Append);
 					StreamWriter keisokuhiLogStreamWriter = new StreamWriter(keisokuhiLogStream,System.Text.Encoding.GetEncoding(Chrcode.Text));
 					// A line still ending in the initial geoid value "0.0m" means no $GPGGA was
 					// parsed, so it is skipped. The file has already been created by the open
@@ -575,19 +575,19 @@ namespace GigerRecorder
 				return;
 			}
 			int count = gigercounterSerialport.BytesToRead;
-			double fulldata = 0;
+			double dosevalue = 0;
 			statusPanel.BackColor = Color.GreenYellow;
 			if (gigernameValue.Text == "DoseRAE2") {
 				byte[] data = new byte[count];
 				string datatemp = "";
-				int dataparser = 1;
+				int valuebytecount = 1;
 				//現在の表示値に応じて読み取るバイト数を決める
 				if (double.Parse(gigerValue.Text.Replace("μSv/h","")) > 167760) {
-					dataparser = 4;
+					valuebytecount = 4;
 				} else if (double.Parse(gigerValue.Text.Replace("μSv/h","")) > 650) {
-					dataparser = 3;
+					valuebytecount = 3;
 				} else if (double.Parse(gigerValue.Text.Replace("μSv/h","")) > 1) {
-					dataparser = 2;
+					valuebytecount = 2;
 				}
 				if (gigercounterSerialport.IsOpen) {
 					gigercounterSerialport.Read(data, 0, count);
@@ -597,18 +597,18 @@ namespace GigerRecorder
 				}
 				// A frame is accepted only when its last byte is 125 and the byte at count-4 is 4.
 				// Value bytes sit just before that, most significant first.
-				if ((count > dataparser + 3) && (data[count-1] == 125) && (data[count-4] == 4)) {
-					if (dataparser > 3)
+				if ((count > valuebytecount + 3) && (data[count-1] == 125) && (data[count-4] == 4)) {
+					if (valuebytecount > 3)
 						datatemp = string.Format("{0:X2}",data[count - 8]);
-					if (dataparser > 2)
+					if (valuebytecount > 2)
 						datatemp = datatemp + string.Format("{0:X2}",data[count - 7]);
-					if (dataparser > 1)
+					if (valuebytecount > 1)
 						datatemp = datatemp + string.Format("{0:X2}",data[count - 6]);
-					if (dataparser > 0)
+					if (valuebytecount > 0)
 						datatemp = datatemp + string.Format("{0:X2}",data[count - 5]);
 					// Example with two bytes, 01 2C: "012C" = 300, and 300 / 100 gives 3.00μSv/h.
-					fulldata = Int32.Parse(datatemp, System.Globalization.NumberStyles.HexNumber)/100.0;
-					string dose = fulldata.ToString("0.00");
+					dosevalue = Int32.Parse(datatemp, System.Globalization.NumberStyles.HexNumber)/100.0;
+					string dose = dosevalue.ToString("0.00");
 					dose = dose + "μSv/h";
 					gigerValue.Text = dose;
 					string modetxt = "[汚染地図作製ﾓｰﾄﾞ]";
@@ -619,7 +619,7 @@ namespace GigerRecorder
 				} else {
 					// On a frame that does not match, the displayed value is kept and used for the
 					// alert checks below.
-					fulldata = double.Parse(gigerValue.Text.Replace("μSv/h",""));
+					dosevalue = double.Parse(gigerValue.Text.Replace("μSv/h",""));
 				}
 			} else if (gigernameValue.Text == "TRZ1102") {
 				string data = "";
@@ -680,39 +680,39 @@ namespace GigerRecorder
 			}
 			//線量による状態判定
 			bool dosealart = false;
-			// fulldata is in μSv/h, so 10000000 is 10 Sv/h. The checks run from highest to lowest,
+			// dosevalue is in μSv/h, so 10000000 is 10 Sv/h. The checks run from highest to lowest,
 			// so only the first limit exceeded sets the comment.
-			if (fulldata > 10000000.0) {
+			if (dosevalue > 10000000.0) {
 				statusbarComment.Text = "10Sv/hです。もうどうにでもな～れ(´・ω・｀)";
 				if (forceAlartcheck.Checked) {
 					dosealart = true;
 				}
-			} else if (fulldata > 4000000.0) {
+			} else if (dosevalue > 4000000.0) {
 				statusbarComment.Text = "半数が死亡します!!直ちに退避して下さい!!";
 				if (forceAlartcheck.Checked) {
 					dosealart = true;
 				}
-			} else if (fulldata > 1000000.0) {
+			} else if (dosevalue > 1000000.0) {
 				statusbarComment.Text = "放射線病の恐れがあります!!退避して下さい!!";
 				if (forceAlartcheck.Checked) {
 					dosealart = true;
 				}
-			} else if (fulldata > 250000.0) {
+			} else if (dosevalue > 250000.0) {
 				statusbarComment.Text = "胎児が危険なレベルです。退避して下さい！";
 				if (forceAlartcheck.Checked) {
 					dosealart = true;
 				}
-			} else if (fulldata > 5.71) {
+			} else if (dosevalue > 5.71) {
 				statusbarComment.Text = "原発作業上限値(50mSv/y)を超える空間線量です。";
 				if (forceAlartcheck.Checked) {
 					dosealart = true;
 				}
-			} else if (fulldata > 3.8) {
+			} else if (dosevalue > 3.8) {
 				statusbarComment.Text = "国の暫定基準値(20mSv/y)を超える空間線量です。";
 				if (forceAlartcheck.Checked) {
 					dosealart = true;
 				}
-			} else if (fulldata > 0.23) {
+			} else if (dosevalue > 0.23) {
 				statusbarComment.Text = "一般公衆基準値(1mSv/y)を超える空間線量です。";
 				// Above 0.23 μSv/h a comment is shown, but the forced alert never fires.
 				dosealart = false; 
@@ -741,7 +741,7 @@ namespace GigerRecorder
 				notifyIcon1.BalloonTipText = gigerValue.Text + " 高線量 危険です!";
 				notifyIcon1.BalloonTipIcon = ToolTipIcon.Warning;
 				notifyIcon1.ShowBalloonTip(10000);
-			} else if ((fulldata >= double.Parse(alartValue.Text)) && (useAlart.Checked)) {
+			} else if ((dosevalue >= double.Parse(alartValue.Text)) && (useAlart.Checked)) {
 				//アラートイベント処理をここに
 				mainwindowBackpanel.BackColor = Color.Yellow;
 				if (useSound.Checked == true) {
@@ -758,7 +758,7 @@ namespace GigerRecorder
 			}
 			//背景色規定色
 			if ((int.Parse(cpmovercount.Text) <= int.Parse(alarttime.Value.ToString()))
-			    && fulldata < double.Parse(alartValue.Text)) {
+			    && dosevalue < double.Parse(alartValue.Text)) {
 				mainwindowBackpanel.BackColor = System.Drawing.Color.FromArgb(212,208,200);
 			}
 			if ((int.Parse(cpmovercount.Text) <= int.Parse(alarttime.Value.ToString()))
@@ -782,9 +782,9 @@ namespace GigerRecorder
 				// DateTimeNowValue, and a gap of more than one second in either direction triggers
 				// the next line.
 				if (Math.Abs(intsubtraction) > 1) {
-					string kenotime = System.DateTime.Today.ToString("yyyyMMdd");
+					string logfilepath = System.DateTime.Today.ToString("yyyyMMdd");
 					string recordtxt = "";
-					string kenomei = "_FPO.log";
+					string logfileext = "_FPO.log";
 					DateTime keisokuDateTime = System.DateTime.Now;
 					DateTimeNowValue.Text = keisokuDateTime.Second.ToString();
 					if (gigernameValue.Text == "DoseRAE2") {
@@ -802,7 +802,7 @@ namespace GigerRecorder
 							+ "1,"
 							+ keisokuheight.Value.ToString() + "\r\n";
 					}
-					FileStream keisokuhiLogStream = new FileStream("./log/fpo/"+kenotime+kenomei,FileMode.Append);
+					FileStream keisokuhiLogStream = new FileStream("./log/fpo/"+logfilepath+logfileext,FileMode.Append);
 					StreamWriter keisokuhiLogStreamWriter = new StreamWriter(keisokuhiLogStream,System.Text.Encoding.GetEncoding(Chrcode.Text));
 					keisokuhiLogStreamWriter.Write(recordtxt);
 					keisokuhiLogStreamWriter.Close();

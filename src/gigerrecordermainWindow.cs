@@ -64,7 +64,7 @@ namespace GigerRecorder
 		private System.Windows.Forms.Label gpskoudoValue;
 		private System.IO.Ports.SerialPort gigercounterSerialport;
 		private System.Windows.Forms.ToolStripStatusLabel gpssokuiValue;
-		private System.Windows.Forms.ToolStripStatusLabel statusBartempknot;
+		private System.Windows.Forms.ToolStripStatusLabel statusBartempkmh;
 		private System.Windows.Forms.Panel mainwindowBackpanel;
 		private System.Windows.Forms.ComboBox alartValue;
 		private System.Windows.Forms.ToolStripStatusLabel statusbarComment;
@@ -219,7 +219,7 @@ namespace GigerRecorder
 			
 			string[] ary = new string[100];
 			string gpsname="", gpscom="", gpsbaud="", gigername="", gigercom="", gigerbaud="", alartvalue="";
-			int iniini = 0;
+			int inilineno = 0;
 			int inidef = 0;
 			FileStream inifp = null;
 			StreamReader inisr = null;
@@ -242,8 +242,8 @@ namespace GigerRecorder
 					// There is no bound check against the 100-slot array; a file longer than 100
 					// lines throws here, which the surrounding catch treats the same as a missing
 					// file (inidef = 1).
-					ary[iniini] = inisr.ReadLine();
-					iniini++;
+					ary[inilineno] = inisr.ReadLine();
+					inilineno++;
 				}
 
 				inisr.Close();
