@@ -244,9 +244,7 @@ namespace GigerRecorder
 				}
 			}
 			while (linep!=-1);
-			/// <summary>
-			/// 度分秒表示を度単位に変換して経緯度文字列変数に格納する。
-			/// </summary>
+			// 度分秒表示を度単位に変換して経緯度文字列変数に格納する。
 			string idoR;
 			string keidoR;
 			
@@ -293,9 +291,7 @@ namespace GigerRecorder
 				keidodegrees = keidotemR.ToString();
 			}
 			
-			/// <summary>
-			/// ログ出力
-			/// </summary>
+			// ログ出力
 			if ((saveenablecheckbox.Checked)&&((gigercounterSerialport.IsOpen)||(gpsreceiverSerialport.IsOpen))) {
 				// The dose filter compares this value with svfilterValue. For TRZ1102 it is fixed
 				// at 9999.9, so the filter only blocks that meter when the threshold is set above
